@@ -40,7 +40,7 @@ public class DeplacementAbeille : MonoBehaviour
 					if (DeplY < 0){
 						abeille.transform.localEulerAngles =abeille.transform.localEulerAngles*0.5f+0.5f*(new Vector3(0, 0, 30));
 					}else{
-							float k =(abeille.transform.localEulerAngles.x  <180 ?  360: abeille.transform.localEulerAngles.x)*0.5f+165;
+							float k =(abeille.transform.localEulerAngles.z  <180 ?  360: abeille.transform.localEulerAngles.z)*0.5f+165;
 							abeille.transform.localEulerAngles = new Vector3(0, 0, k);
 					}
 				}

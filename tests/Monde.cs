@@ -66,6 +66,7 @@ public class Vol : Partie
 
 		Jouer("axis Vertical 0", "axis Horizontal 1", "wait 1");
 		Assert.Equal(-0.5, Abeille.position.z, 1);
+		Assert.InRange(modele.localEulerAngles.z, 330, 340);
 
 		Jouer("axis Horizontal 0", "wait 0.5");
 		Assert.Equal(0, modele.localEulerAngles.x);
