@@ -71,20 +71,20 @@ namespace UnityEngine
 	public class Transform : Component
 	{
 		public Vector3 position;
-		Quaternion rotation_;
+		Quaternion orientation;
 
 		public Vector3 localEulerAngles
 		{
-			get { return rotation_.euler; }
-			set { rotation_.euler = new Vector3(Angle(value.x), Angle(value.y), Angle(value.z)); }
+			get { return orientation.euler; }
+			set { orientation.euler = new Vector3(Angle(value.x), Angle(value.y), Angle(value.z)); }
 		}
 		public Quaternion rotation
 		{
-			get { return rotation_; }
+			get { return orientation; }
 			set { localEulerAngles = value.euler; }
 		}
-		public Vector3 forward { get { return rotation_.Rotate(new Vector3(0, 0, 1)); } }
-		public Vector3 right { get { return rotation_.Rotate(new Vector3(1, 0, 0)); } }
+		public Vector3 forward { get { return orientation.Rotate(new Vector3(0, 0, 1)); } }
+		public Vector3 right { get { return orientation.Rotate(new Vector3(1, 0, 0)); } }
 
 		static float Angle(float degrees)
 		{

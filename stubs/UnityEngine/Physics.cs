@@ -40,7 +40,9 @@ namespace UnityEngine
 				for (int j = i + 1; j < all.Length; j++)
 				{
 					Collider a = all[i], b = all[j];
-					if (!Touches(a, b.transform.position, b.radius) || !now.Add((a, b)) || contacts.Contains((a, b))) continue;
+					if (!Touches(a, b.transform.position, b.radius)) continue;
+					now.Add((a, b));
+					if (contacts.Contains((a, b))) continue;
 					Engine.Broadcast(a.gameObject, "OnCollisionEnter", new Collision { collider = b });
 					Engine.Broadcast(b.gameObject, "OnCollisionEnter", new Collision { collider = a });
 				}
