@@ -52,9 +52,9 @@ public class enemie : MonoBehaviour
 					}
 				}
 				if(aucun_perso){
-					// A new target is picked once the enemy is at 90% or more of the radius from
-					// centre.
-					if(Vector3.Distance(centre, transform.position) >= 0.9f*rayon_action){
+					// A new target is picked once the enemy is within a tenth of the radius of its
+					// target.
+					if(Vector3.Distance(objectif, transform.position) <= 0.1f*rayon_action){
 					nouvel_objectif();
 					}
 					transform.rotation = Quaternion.LookRotation(objectif - this.transform.position);

@@ -19,7 +19,7 @@ public class gestion_de_dialogue : MonoBehaviour
 		void Start()
 		{
 				// The quota is matched by exact float equality. Any value not listed leaves dial
-				// unset.
+				// unset, and then nothing is applied.
 				Debug.Log(PlayerPrefs.GetFloat("polene_max"));
 				if(PlayerPrefs.GetFloat("polene_max")==0){
 					dial=gameObject.GetComponent<dialogue>().dialogue100;
@@ -52,7 +52,7 @@ public class gestion_de_dialogue : MonoBehaviour
 				}
 				Cursor.lockState = CursorLockMode.None;
 				Cursor.visible = true;
-				appliquer();
+				if(dial!=null) appliquer();
 		}
 
 	// Update is called once per frame

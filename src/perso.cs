@@ -132,11 +132,12 @@ public class perso : MonoBehaviour
 
 
         // Dropping under 25% resets energy to 50% at a cost of a quarter of max health, so energy
-        // never stays below 25%.
+        // never stays below 25%. As with a wound, negative health loads the death scene.
         if (energie < 0.25f * energie_max)// quand l'energie est basse le joueur tombe dans les pommes , puis se rechargera a moitié 
         {
             energie = 0.5f * energie_max;
             santee -= santee_max * 0.25f;
+            if (santee < 0) { SceneManager.LoadScene("mort"); }
         }
 
 

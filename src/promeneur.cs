@@ -18,16 +18,16 @@ public class promeneur : MonoBehaviour
     {
         if (temps_recharge > 0) { temps_recharge -= Time.deltaTime; }
 
-        // At 0.9 × rayon the walker picks a new point on the full-radius circle, so it keeps
-        // crossing back through the area.
-        if (Vector3.Distance(centre, transform.position) >= 0.9 * rayon)//quand le promeneur est essez loin de son centre, on en redefini un autre
+        // Within 0.1 × rayon of its target the walker picks a new point on the full-radius circle,
+        // so it keeps crossing back through the area.
+        if (Vector3.Distance(objectif, transform.position) <= 0.1 * rayon)//quand le promeneur est essez pres de son objectif, on en redefini un autre
         {
             nouvel_objectif();
         }
 
 
-        // LookRotation receives a zero vector if the walker reaches its target exactly; the 0.9
-        // check normally retargets first.
+        // LookRotation receives a zero vector if the walker reaches its target exactly; the 0.1
+        // check retargets first.
         transform.rotation = Quaternion.LookRotation((objectif - transform.position));
         transform.position = Vector3.MoveTowards(transform.position, objectif, vitesse * Time.deltaTime);
     }

@@ -74,13 +74,20 @@ public class Vol : Partie
 	}
 
 	[Fact]
-	public void SousUnQuartDEnergieLAbeilleSEvanouit()
+	public void SousUnQuartDEnergieLAbeilleSEvanouitEtPeutEnMourir()
 	{
 		Continuer("energie_max", 1);
 		Jouer("axis Vertical 1", "wait 8");
 
 		Assert.Equal(150, Jauge("menu_santee"), 1);
 		Assert.InRange(Jauge("menu_energie"), 90, 100);
+
+		Abeille.position = Un<Collider>("fleur toxique").transform.position;
+		Jouer("mouse 0", "wait 3");
+		Assert.Equal(10, Jauge("menu_santee"), 1);
+
+		Jouer("wait 2.5");
+		Assert.Equal("mort", Scenes);
 	}
 }
 
