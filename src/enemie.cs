@@ -64,8 +64,7 @@ public class enemie : MonoBehaviour
 
 				}
 		void nouvel_objectif(){
-			float Π = 3.141592f;
-			float alpha = Random.Range(0f, 2f*Π);
+			float alpha = Random.Range(0f, 2f*Mathf.PI);
 			// The target lies on the circle of radius rayon_action, at the centre's height.
 			float new_x = centre.x + Mathf.Sin(alpha)*rayon_action;
 			float new_z = centre.z + Mathf.Cos(alpha)*rayon_action;
