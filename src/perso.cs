@@ -152,7 +152,7 @@ public class perso : MonoBehaviour
 
         if (polene > polene_max)
         {
-            polene = polene_max+0f;
+            polene = polene_max;
             s_succes.Play();
         }
     }
