@@ -35,9 +35,9 @@ public class enemie : MonoBehaviour
 				bool aucun_perso = true;
 				// The overlap also returns this enemy's own colliders. Only colliders carrying a
 				// perso are chased.
-				Collider[] perso = Physics.OverlapSphere(this.transform.position, rayon_perception);
-				if(perso.Length!=0){
-					foreach(Collider p in perso){
+				Collider[] objets = Physics.OverlapSphere(this.transform.position, rayon_perception);
+				if(objets.Length!=0){
+					foreach(Collider p in objets){
 						if(p.GetComponent<perso>() != null){
 							aucun_perso = false;
 							// Each perso found moves the enemy in turn, so several in range all
