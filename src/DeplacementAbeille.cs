@@ -49,19 +49,19 @@ public class DeplacementAbeille : MonoBehaviour
 				if(DeplY==0 && DeplX==0){
 					// This needs a Rigidbody on the object, or it throws.
 					this.GetComponent<Rigidbody>().velocity = Vector3.zero;
-					float DeplX2 = 0;
-					float DeplY2 = 0;
+					float inclinaison_x = 0;
+					float inclinaison_z = 0;
 					if(abeille.transform.localEulerAngles.x>180){
-						DeplX2 = 180 + abeille.transform.localEulerAngles.x*0.5f;
+						inclinaison_x = 180 + abeille.transform.localEulerAngles.x*0.5f;
 					}else if(abeille.transform.localEulerAngles.x ==0){}else{
-						DeplX2 = abeille.transform.localEulerAngles.x*0.5f;
+						inclinaison_x = abeille.transform.localEulerAngles.x*0.5f;
 					}
 					if(abeille.transform.localEulerAngles.z>180){
-						DeplY2 = 180 + abeille.transform.localEulerAngles.z*0.5f;
+						inclinaison_z = 180 + abeille.transform.localEulerAngles.z*0.5f;
 					}else if(abeille.transform.localEulerAngles.z ==0){}else{
-						DeplY2 = abeille.transform.localEulerAngles.z*0.5f;
+						inclinaison_z = abeille.transform.localEulerAngles.z*0.5f;
 					}
-					abeille.transform.localEulerAngles = new Vector3(DeplX2, 0, DeplY2);
+					abeille.transform.localEulerAngles = new Vector3(inclinaison_x, 0, inclinaison_z);
 				}
 
 
